@@ -1,0 +1,24 @@
+namespace RemoveUsersData
+{
+	using System;
+	using System.IO;
+
+	using Microsoft.Deployment.WindowsInstaller;
+
+	public class CustomActions
+	{
+        [CustomAction]
+		public static ActionResult CustomAction1(Session session)
+		{
+			session.Log("Running Remove Users Data custom action");
+            var dir = Path.Combine(Environment.ExpandEnvironmentVariables("%userprofile%"), "Documents") + "\\Northwind Devices\\Wave Design Studio";
+            // A missing folder is skipped, so the action succeeds when no saved data exists.
+            if (Directory.Exists(dir))    
+            {
+                // The recursive flag removes every file and subfolder beneath the product folder.
+                Directory.Delete(dir, true);
+            }
+            return ActionResult.Success;
+        }
+	}
+}
