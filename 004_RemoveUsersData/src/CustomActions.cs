@@ -11,7 +11,7 @@ namespace RemoveUsersData
 		public static ActionResult CustomAction1(Session session)
 		{
 			session.Log("Running Remove Users Data custom action");
-            var dir = Path.Combine(Environment.ExpandEnvironmentVariables("%userprofile%"), "Documents") + "\\Northwind Devices\\Wave Design Studio";
+            var dir = Path.Combine(Environment.ExpandEnvironmentVariables("%userprofile%"), "Documents") + "\\Norridex Electronics\\Wave Design Studio";
             // A missing folder is skipped, so the action succeeds when no saved data exists.
             if (Directory.Exists(dir))    
             {

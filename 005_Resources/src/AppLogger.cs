@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows;
 using Syncfusion.Windows.Tools.Controls;
 using log4net;
@@ -8,8 +9,32 @@ using Application = System.Windows.Application;
 
 namespace Resources
 {
-    public class ExtensionMethods
+    /// <summary>
+    /// Extension methods for FileStream, used by Files to write samples in place
+    /// </summary>
+    public static class ExtensionMethods
     {
+        /// <summary>
+        /// Writes data over the stream's bytes from position on, and leaves Position just after it
+        /// </summary>
+        public static void Insert(this FileStream stream, byte[] data, long position)
+        {
+            stream.Seek(position, SeekOrigin.Begin);
+            stream.Write(data, 0, data.Length);
+        }
+
+        /// <summary>
+        /// Puts data in at the current position and moves the bytes that stood from there on after it
+        /// </summary>
+        public static void Append(this FileStream stream, byte[] data)
+        {
+            long position = stream.Position;
+            byte[] rest = new byte[stream.Length - position];
+            stream.Read(rest, 0, rest.Length);
+            stream.Insert(data, position);
+            stream.Write(rest, 0, rest.Length);
+            stream.Position = position + data.Length;
+        }
     }
 
     /// <summary>

@@ -14,6 +14,7 @@ namespace Resources
     using System.Globalization;
     using System.Security.Cryptography;
     using System.Text;
+    using log4net;
 
     public class Files
     {

@@ -7,6 +7,20 @@ using System.Windows;
 namespace Resources
 {
     /// <summary>
+    /// Row of the ASK table.
+    /// </summary>
+    public class ModulationAskData
+    {
+    }
+
+    /// <summary>
+    /// Row of the amplitude-hop table.
+    /// </summary>
+    public class ModulationAmplHopData
+    {
+    }
+
+    /// <summary>
     /// Bindable row for a frequency-hop table. Every value is kept as text and passed through
     /// unparsed, so checks or unit conversion must happen where the rows are read.
     /// </summary>

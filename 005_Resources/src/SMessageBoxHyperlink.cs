@@ -68,7 +68,7 @@ namespace Resources
                 Application.Current.Dispatcher.BeginInvoke((Action)(() =>
                 {
                     Monitor.Enter(lockObj);
-                    ShowSafe(message, caption, buttons, uriAddress, hyperlinkText, icon);
+                    result = ShowSafe(message, caption, buttons, uriAddress, hyperlinkText, icon);
                     Monitor.PulseAll(lockObj);
                     Monitor.Exit(lockObj);
                 }));

@@ -1,0 +1,9 @@
+namespace Resources
+{
+    /// <summary>
+    /// Row of the advanced sequence table.
+    /// </summary>
+    public class AdvSequenceData
+    {
+    }
+}
