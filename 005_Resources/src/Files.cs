@@ -1104,7 +1104,7 @@ namespace Resources
 
                         j = 0;
 
-                        if (WaveLength - i < chunk)
+                        if (WaveLength - (i + 1) < chunk)
                         {
                             chunk = Convert.ToInt32((WaveLength - (i + 1)), CultureInfo.InvariantCulture);
                             arr = new long[chunk];
