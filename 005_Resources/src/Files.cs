@@ -1300,7 +1300,7 @@ namespace Resources
                 file.Seek(start, SeekOrigin.Begin);
                 int size = 0;
 
-                if (file.Position + chunk > file.Length)
+                if (file.Position + 2 * chunk > file.Length)
                 {
                     size = (int)(file.Length - file.Position);
                 }

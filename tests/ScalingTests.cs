@@ -1,0 +1,64 @@
+using Resources;
+using Xunit;
+
+namespace Tests
+{
+    public class ScalingTests
+    {
+        [Fact]
+        public void AmWaveLengthIsOneModulationPeriodRoundedDownTo16()
+        {
+            long startPos = 5, endPos = 0;
+            long[] data = new ModulationsWaves().CreateAmWave(1000, 2000, ref startPos, ref endPos, 1e6, 1e7, 50, "Sine", "Sine", 1e9, 1000000);
+
+            Assert.Equal(992, data.Length);
+            Assert.Equal(0, startPos);
+            Assert.Equal(992, endPos);
+            Assert.All(data, sample => Assert.InRange(sample, 1000, 3000));
+        }
+
+        [Fact]
+        public void ModulationLengthsAboveTheMaximumAreCapped()
+        {
+            long startPos = 0, endPos = 0;
+            Assert.Equal(1000, new ModulationsWaves().CreateAmWave(1000, 2000, ref startPos, ref endPos, 1e3, 1e4, 50, "Square", "Triangle", 1e9, 1000).Length);
+            Assert.Equal(1000, endPos);
+            Assert.Equal(1000, new ModulationsWaves().CreateFmWave(ref startPos, ref endPos, 1e3, 1e4, 1e3, "Ramp", "Sine", 1e9, 1000).Length);
+        }
+
+        [Fact]
+        public void FmWaveIsUnscaledInMinusOneToOne()
+        {
+            long startPos = 0, endPos = 0;
+            long[] data = new ModulationsWaves().CreateFmWave(ref startPos, ref endPos, 1e6, 1e7, 1e6, "Sine", "Sine", 1e9, 1000000);
+
+            Assert.Equal(992, data.Length);
+            Assert.All(data, sample => Assert.InRange(sample, -1, 1));
+        }
+
+        [Fact]
+        public void DacAmplitudeAndMiddleFromVoltsOrFromDacLimits()
+        {
+            double dacAmp = 0, dacMid = 0;
+            new Calculations().CalcDacAmpDacMid(true, -0.25, 0.25, 0, 0.5, 1000, 2000, ref dacAmp, ref dacMid);
+            Assert.Equal(500, dacAmp);
+            Assert.Equal(2000, dacMid);
+
+            new Calculations().CalcDacAmpDacMid(false, 100, 300, 5, 0.5, 1000, 2000, ref dacAmp, ref dacMid);
+            Assert.Equal(100, dacAmp);
+            Assert.Equal(200, dacMid);
+        }
+
+        [Fact]
+        public void WavFileSamplesAreSignExtendedByDacSize()
+        {
+            var conversions = new Conversions();
+            Assert.Equal(-1, conversions.ShiftLeftWAVFile(0x0FFF, 12));
+            Assert.Equal(2047, conversions.ShiftLeftWAVFile(0x07FF, 12));
+            Assert.Equal(-1, conversions.ShiftLeftWAVFile(0x3FFF, 14));
+            Assert.Equal(8191, conversions.ShiftLeftWAVFile(0x1FFF, 14));
+            Assert.Equal(-5, conversions.ShiftLeftWAVFile(-5, 16));
+            Assert.Equal(0, conversions.ShiftLeftWAVFile(0x0FFF, 10));
+        }
+    }
+}
