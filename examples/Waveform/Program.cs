@@ -15,19 +15,18 @@ namespace Waveform
     /// </summary>
     public static class Program
     {
-        private const string Usage = "usage: Waveform.exe <Sine|Triangle|Square|Ramp|Sinc|Gaussian|Exponential|Dc|Noise> <points> <cycles>";
+        private static readonly string[] Shapes = { "Sine", "Triangle", "Square", "Ramp", "Sinc", "Gaussian", "Exponential", "Dc", "Noise" };
         private const int MaxDac = 65535;
 
         public static int Main(string[] args)
         {
-            string[] shapes = { "Sine", "Triangle", "Square", "Ramp", "Sinc", "Gaussian", "Exponential", "Dc", "Noise" };
             long points;
             double cycles;
-            if (args.Length != 3 || Array.IndexOf(shapes, args[0]) < 0 ||
+            if (args.Length != 3 || Array.IndexOf(Shapes, args[0]) < 0 ||
                 !long.TryParse(args[1], NumberStyles.Integer, CultureInfo.InvariantCulture, out points) || points < 2 ||
                 !double.TryParse(args[2], NumberStyles.Float, CultureInfo.InvariantCulture, out cycles) || cycles <= 0)
             {
-                Console.Error.WriteLine(Usage);
+                Console.Error.WriteLine("usage: Waveform.exe <" + string.Join("|", Shapes) + "> <points> <cycles>");
                 return 2;
             }
 
