@@ -1,5 +1,9 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
+using log4net;
+using log4net.Appender;
+using log4net.Config;
 using Resources;
 using Xunit;
 
@@ -82,21 +86,23 @@ namespace Tests
         [Fact]
         public void ReadToByteArrayStopsAtBufferSizeOrTheFileEnd()
         {
-            var ds = Stream("d.tmp", 0, 1, 2, 3, 4, 5);
+            var ds = Stream("d.tmp", 1000, 1001, 1002, 1003, 1004, 1005, 1006, 1007);
             Globals.BUFFER_SIZE = 4;
-            Assert.Equal(new byte[] { 0, 0, 1, 0 }, Files.ReadFromBinaryFileToByteArray(ds, 100, 0));
+            // A Dac16 offset counts samples: 4 starts at 1004 (0x03EC).
+            Assert.Equal(new byte[] { 0xEC, 0x03, 0xED, 0x03 }, Files.ReadFromBinaryFileToByteArray(ds, 3, 4));
 
             Globals.BUFFER_SIZE = 100;
-            Assert.Equal(new byte[] { 0, 5, 0 }, Files.ReadFromBinaryFileToByteArray(ds, 100, 9, DacType.Dac8));
+            Assert.Equal(new byte[] { 0x03, 0xEF, 0x03 }, Files.ReadFromBinaryFileToByteArray(ds, 100, 13, DacType.Dac8));
         }
 
         [Fact]
-        public void ReadBinaryFileSignExtendsEachSample()
+        public void ReadBinaryFileSignExtendsEverySampleFromTheOffsetToTheEnd()
         {
-            var ds = Stream("d.tmp", 1, -2, 3, -4, 5, -6, 7, -8);
+            var ds = Stream("d.tmp", 7, -300, 12345, -1, 32767, -32768, 42, 99, 5, -6, 8);
             Globals.BUFFER_SIZE = 100;
 
-            Assert.Equal(new long[] { 1, -2, 3, -4, 5, -6, 7, -8 }, Files.ReadBinaryFile(ds, 4, 0));
+            // From byte 2, three pieces of up to four samples.
+            Assert.Equal(new long[] { -300, 12345, -1, 32767, -32768, 42, 99, 5, -6, 8 }, Files.ReadBinaryFile(ds, 4, 2));
         }
 
         [Fact]
@@ -144,23 +150,37 @@ namespace Tests
             Assert.Equal(new short[] { 1, 8, 9 }, Samples(dst));
         }
 
-        [Fact]
-        public void VerticalInvertMirrorsTheRangeBetweenMinAndMax()
-        {
-            var ds = Stream("d.tmp", 0, 10, 20, 30, 40, 50, 60, 70, 80, 90);
-            Files.VerticalInvertBinaryFile(0, 100, ds, 4, 2, 7, DacType.Dac16, null, Worker(), new System.ComponentModel.DoWorkEventArgs(null));
+        private static readonly short[] Ramp = Enumerable.Range(0, 12).Select(k => (short)(500 + 1000 * k)).ToArray();
 
-            Assert.Equal(new short[] { 0, 10, 80, 70, 60, 50, 40, 30, 80, 90 }, Samples(ds));
+        [Fact]
+        public void VerticalInvertMirrorsOnlyTheRangeBetweenMinAndMax()
+        {
+            var log = new MemoryAppender();
+            BasicConfigurator.Configure(LogManager.GetRepository(GetType().Assembly), log);
+
+            // A chunk larger than the range.
+            var ds = Stream("d.tmp", Ramp);
+            Files.VerticalInvertBinaryFile(100, 12100, ds, 8, 3, 6, DacType.Dac16, null, Worker(), new DoWorkEventArgs(null));
+            Assert.Equal(new short[] { 500, 1500, 2500, 8700, 7700, 6700, 5700, 7500, 8500, 9500, 10500, 11500 }, Samples(ds));
+
+            // Several chunks, the last one partial.
+            ds = Stream("e.tmp", Ramp);
+            Files.VerticalInvertBinaryFile(100, 12100, ds, 3, 2, 9, DacType.Dac16, null, Worker(), new DoWorkEventArgs(null));
+            Assert.Equal(new short[] { 500, 1500, 9700, 8700, 7700, 6700, 5700, 4700, 3700, 2700, 10500, 11500 }, Samples(ds));
+            Assert.Empty(log.GetEvents());
         }
 
         [Fact]
-        public void HorizontalInvertReversesARangeLongerThanOneChunk()
+        public void HorizontalInvertReversesOnlyTheRange()
         {
             AddUnit(true);
-            var ds = Stream("d.tmp", 0, 1, 2, 3, 4, 5, 6, 7, 8, 9);
-            Files.HorizontalInvertBinaryFile(0, 1, 0, ds, 4, 0, 9, DacType.Dac16, null, Worker(), new System.ComponentModel.DoWorkEventArgs(null));
+            var ds = Stream("d.tmp", Ramp);
+            Files.HorizontalInvertBinaryFile(0, 1, 0, ds, 8, 3, 6, DacType.Dac16, null, Worker(), new DoWorkEventArgs(null));
+            Assert.Equal(new short[] { 500, 1500, 2500, 6500, 5500, 4500, 3500, 7500, 8500, 9500, 10500, 11500 }, Samples(ds));
 
-            Assert.Equal(new short[] { 9, 8, 7, 6, 5, 4, 3, 2, 1, 0 }, Samples(ds));
+            ds = Stream("e.tmp", Ramp);
+            Files.HorizontalInvertBinaryFile(0, 1, 0, ds, 3, 2, 9, DacType.Dac16, null, Worker(), new DoWorkEventArgs(null));
+            Assert.Equal(new short[] { 500, 1500, 9500, 8500, 7500, 6500, 5500, 4500, 3500, 2500, 10500, 11500 }, Samples(ds));
         }
     }
 }

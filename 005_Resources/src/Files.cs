@@ -1455,7 +1455,7 @@ namespace Resources
                 switch (dacType)
                 {
                     case DacType.Dac16:
-                        offset /= 2;
+                        offset *= 2;
                         break;
                 }
                 
@@ -1840,7 +1840,7 @@ namespace Resources
                 byte[] arrByte = new byte[size];
 
                 short[] tempArray = new short[size];
-                long[] tempArrayLong = new long[size];
+                long[] tempArrayLong = new long[(file.Length - offset) / 2];
 
                 long[] Data = new long[0];
                 long jStart = 0;
@@ -1850,7 +1850,6 @@ namespace Resources
                     {
                         size = Convert.ToInt32((file.Length - file.Position), CultureInfo.InvariantCulture);
                         Array.Resize(ref arrByte, (int)size);
-                        Array.Resize(ref tempArrayLong, (int)size / 2);
                     }
 
                     file.Read(arrByte, 0, (int)size);
@@ -1884,17 +1883,22 @@ namespace Resources
                 long j = 0;
                 long tempLength = endPos - startPos + 1;
                 long i = 0;
+                long byteEnd = 0;
                 int size = 0;
                 bool writeToFile = true;
+
+                PrepareDataSize(tempLength, ref chunk);
 
                 switch (dacType)
                 {
                     case DacType.Dac16:
                         ds.Seek(jPos * 2, SeekOrigin.Begin);    // Seeks in bytes while the jPos seeks in elements
+                        byteEnd = iEnd * 2;
                         size = 2 * chunk;
                         break;
                     default:
                         ds.Seek(jPos, SeekOrigin.Begin);
+                        byteEnd = iEnd;
                         size = chunk;
                         break;
                 }
@@ -1903,9 +1907,9 @@ namespace Resources
 
                 while (jPos < iEnd && !worker.CancellationPending)
                 {
-                    if (ds.Position + size > ds.Length)
+                    if (ds.Position + size > byteEnd)
                     {
-                        size = Convert.ToInt32(ds.Length - ds.Position, CultureInfo.InvariantCulture);
+                        size = Convert.ToInt32(byteEnd - ds.Position, CultureInfo.InvariantCulture);
                         Array.Resize(ref bytes, size);
                     }
 
@@ -1991,6 +1995,7 @@ namespace Resources
                 long jEnd = 0;
                 long jFileLength = ds.Length;
                 long jStart;
+                long byteEnd;
                 int size = 0;
 
                 applicationAttributes.unitAttributes[unitRow].tmpDataStream.SetLength(0);
@@ -2000,11 +2005,13 @@ namespace Resources
                     case DacType.Dac16:
                         ds.Seek(j * 2, SeekOrigin.Begin);
                         jStart = j * 2;
+                        byteEnd = iEnd * 2;
                         size = 2 * chunk;
                         break;
                     default:
                         ds.Seek(j, SeekOrigin.Begin);
                         jStart = j;
+                        byteEnd = iEnd;
                         size = chunk;
                         break;
                 }
@@ -2013,9 +2020,9 @@ namespace Resources
 
                 while (j < iEnd && !worker.CancellationPending)
                 {
-                    if (ds.Position + size > ds.Length)
+                    if (ds.Position + size > byteEnd)
                     {
-                        size = Convert.ToInt32(ds.Length - ds.Position, CultureInfo.InvariantCulture);
+                        size = Convert.ToInt32(byteEnd - ds.Position, CultureInfo.InvariantCulture);
                         Array.Resize(ref bytes, size);
                     }
 
