@@ -1,3 +1,4 @@
+using System.Linq;
 using Resources;
 using Xunit;
 
@@ -27,13 +28,15 @@ namespace Tests
         }
 
         [Fact]
-        public void FmWaveIsUnscaledInMinusOneToOne()
+        public void FmSquareCarrierWithoutDeviationAlternatesAtTheCarrierPeriod()
         {
-            long startPos = 0, endPos = 0;
-            long[] data = new ModulationsWaves().CreateFmWave(ref startPos, ref endPos, 1e6, 1e7, 1e6, "Sine", "Sine", 1e9, 1000000);
+            long startPos = 7, endPos = 7;
+            long[] data = new ModulationsWaves().CreateFmWave(ref startPos, ref endPos, 1e6, 2e7, 0, "Sine", "Square", 2e8, 100000);
 
-            Assert.Equal(992, data.Length);
-            Assert.All(data, sample => Assert.InRange(sample, -1, 1));
+            // 20 carrier cycles in 192 samples: +1 for the first half of each 9.6-sample cycle.
+            Assert.Equal(Enumerable.Range(0, 192).Select(n => 20 * n % 192 < 96 ? 1L : -1L), data);
+            Assert.Equal(0, startPos);
+            Assert.Equal(192, endPos);
         }
 
         [Fact]

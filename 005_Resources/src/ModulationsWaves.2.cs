@@ -230,6 +230,8 @@ namespace Resources
             // Equal to the whole cycle count, so the phase accumulator advances by that amount on
             // each sample.
             carryLen = carrierlen / step;
+            EndPos = (uint)System.Convert.ToUInt32(modlength, CultureInfo.InvariantCulture);
+            StartPos = 0;
             Data = new long[modlength];
             for (i = 0; i < modlength; i++)
             {
@@ -246,17 +248,17 @@ namespace Resources
                 // The running sum of the modulating shape, scaled by the ratio, shifts the carrier
                 // phase, so the frequency follows the shape.
                 mod = rcShape + modSum * modMix;
-                mod = fmod(mod, carrierlen) / carrierlen;		// set to [-1,1]
+                mod = fmod(mod, carrierlen) / carrierlen;		// fraction of one carrier cycle
                 rcShape += carryLen;
 
                 // CW modulation calculation
                 cwMod = mod;
                 if (cw_shape == "Sine")
-                    cwMod = sine(step, mod);
+                    cwMod = sine(1, mod);
                 else if (cw_shape == "Triangle")
-                    cwMod = triangle(step, mod);
+                    cwMod = triangle(1, mod);
                 else if (cw_shape == "Square")
-                    cwMod = square(step, mod);
+                    cwMod = square(1, mod);
 
 
                 // No DAC scaling is applied. The value lies within −1..1 before rounding, so every
