@@ -16,7 +16,15 @@ namespace RemoveUsersData
             if (Directory.Exists(dir))    
             {
                 // The recursive flag removes every file and subfolder beneath the product folder.
-                Directory.Delete(dir, true);
+                // A file that can't be removed is logged and left, so the uninstall goes on.
+                try
+                {
+                    Directory.Delete(dir, true);
+                }
+                catch (Exception e)
+                {
+                    session.Log("Could not remove " + dir + ": " + e.Message);
+                }
             }
             return ActionResult.Success;
         }
