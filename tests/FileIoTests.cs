@@ -68,7 +68,8 @@ namespace Tests
 
             var ds8 = Stream("d8.tmp");
             ds8.Write(new byte[] { 100, 200, 150 }, 0, 3);
-            Assert.Equal(new[] { -1.0, 1.0, 0 }, Files.ReadBinaryFileInto2DArray(ds8, 2, 0, 50, 150, DacType.Dac8));
+            // A Dac8 chunk counts one byte a sample.
+            Assert.Equal(new[] { -1.0, 1.0 }, Files.ReadBinaryFileInto2DArray(ds8, 2, 0, 50, 150, DacType.Dac8));
         }
 
         [Fact]

@@ -19,22 +19,33 @@ namespace Tests
         }
 
         [Fact]
+        public void AmDepthIsTheEnvelopesHalfSwingOverItsMean()
+        {
+            long startPos = 0, endPos = 0;
+            // Square modulation at 50 percent: the envelope is 1 for the first half and 1/3 for the second.
+            long[] data = new ModulationsWaves().CreateAmWave(1000, 2000, ref startPos, ref endPos, 1e6, 1e7, 50, "Square", "Square", 1e9, 1000000);
+
+            Assert.Equal(new long[] { 1000, 3000 }, data.Take(496).Distinct().OrderBy(sample => sample));
+            Assert.Equal(new long[] { 1667, 2333 }, data.Skip(496).Distinct().OrderBy(sample => sample));
+        }
+
+        [Fact]
         public void ModulationLengthsAboveTheMaximumAreCapped()
         {
             long startPos = 0, endPos = 0;
             Assert.Equal(1000, new ModulationsWaves().CreateAmWave(1000, 2000, ref startPos, ref endPos, 1e3, 1e4, 50, "Square", "Triangle", 1e9, 1000).Length);
             Assert.Equal(1000, endPos);
-            Assert.Equal(1000, new ModulationsWaves().CreateFmWave(ref startPos, ref endPos, 1e3, 1e4, 1e3, "Ramp", "Sine", 1e9, 1000).Length);
+            Assert.Equal(1000, new ModulationsWaves().CreateFmWave(1000, 2000, ref startPos, ref endPos, 1e3, 1e4, 1e3, "Ramp", "Sine", 1e9, 1000).Length);
         }
 
         [Fact]
         public void FmSquareCarrierWithoutDeviationAlternatesAtTheCarrierPeriod()
         {
             long startPos = 7, endPos = 7;
-            long[] data = new ModulationsWaves().CreateFmWave(ref startPos, ref endPos, 1e6, 2e7, 0, "Sine", "Square", 2e8, 100000);
+            long[] data = new ModulationsWaves().CreateFmWave(1000, 2000, ref startPos, ref endPos, 1e6, 2e7, 0, "Sine", "Square", 2e8, 100000);
 
-            // 20 carrier cycles in 192 samples: +1 for the first half of each 9.6-sample cycle.
-            Assert.Equal(Enumerable.Range(0, 192).Select(n => 20 * n % 192 < 96 ? 1L : -1L), data);
+            // 20 carrier cycles in 192 samples: the top DAC level for the first half of each 9.6-sample cycle.
+            Assert.Equal(Enumerable.Range(0, 192).Select(n => 20 * n % 192 < 96 ? 3000L : 1000L), data);
             Assert.Equal(0, startPos);
             Assert.Equal(192, endPos);
         }

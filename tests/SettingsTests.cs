@@ -18,6 +18,7 @@ namespace Tests
 
             Assert.Equal("localhost", Files.ReadFromXml(path, "Host"));
             Assert.Equal("5025", Files.ReadFromXml(path, "Port"));
+            Assert.Null(Files.ReadFromXml(path, "Ip"));
         }
 
         [Fact]

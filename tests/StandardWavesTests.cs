@@ -30,14 +30,19 @@ namespace Tests
             AssertFollows(i => new[] { 0, 0.5, 1, 0.5, 0, -0.5, -1, -0.5 }[i], waves.CreateTriangleWave(Amp, Mid, null, null, 0, 1, 0, 7, 100, false, 65535));
             AssertFollows(i => i < 2 ? 1 : -1, waves.CreateSquareWave(Amp, Mid, null, null, 25, 1, 0, 7, 100, false, 65535));
             AssertFollows(i => new[] { -1, -0.5, 0, 0.5, 1, 0.5, 0, -0.5 }[i], waves.CreateRampWave(Amp, Mid, null, null, 0, 50, 50, 1, 0, 7, 100, false, 65535));
+            // A fall shorter than the delay: low through the whole delay.
+            AssertFollows(i => new[] { -1, -1, -1, -1, -1, 0, 1, -1 }[i], waves.CreateRampWave(Amp, Mid, null, null, 50, 25, 12.5, 1, 0, 7, 100, false, 65535));
         }
 
         [Fact]
         public void PreviewArraysOfTheInterpolatedShapesFollowTheirFormulas()
         {
-            // Sinc with 4 zero crossings over 8 points: sin(2x)/2x for x = (i - 4) * pi / 4, 1 at the centre.
-            AssertFollows(i => i == 4 ? 1 : Math.Sin(2 * (i - 4) * Math.PI / 4) / (2 * (i - 4) * Math.PI / 4),
-                waves.CreateSincWave(Amp, Mid, null, null, 4, 1, 0, 7, 100, false, 65535));
+            // Sinc over 8 points a cycle: sin(kx)/kx for x = (i % 8 - 4) * pi / 4, 1 at the centre, k half the zero crossings.
+            Func<double, Func<int, double>> sinc = k => i => i % 8 == 4 ? 1 : Math.Sin(k * (i % 8 - 4) * Math.PI / 4) / (k * (i % 8 - 4) * Math.PI / 4);
+            AssertFollows(sinc(2), waves.CreateSincWave(Amp, Mid, null, null, 4, 1, 0, 7, 100, false, 65535));
+            AssertFollows(sinc(1.5), waves.CreateSincWave(Amp, Mid, null, null, 3, 1, 0, 7, 100, false, 65535));
+            // One and a half cycles end inside a descending half.
+            AssertFollows(sinc(2), waves.CreateSincWave(Amp, Mid, null, null, 4, 1.5, 0, 11, 100, false, 65535));
             AssertFollows(i => 2 * Math.Exp(-Math.Pow((i - 4) / 2.0, 2)) - 1, waves.CreateGaussianWave(Amp, Mid, null, null, 2, 1, 0, 7, 100, false, 65535));
             // A positive constant rises from -1; a negative one falls from +1; both are held within -1..1.
             AssertFollows(i => Math.Min(1, 2 * (Math.Exp(i / 4.0) - 1.5)), waves.CreateExponentialWave(Amp, Mid, null, null, 4, 1, 0, 7, 100, false, 65535));
@@ -62,6 +67,15 @@ namespace Tests
 
             Assert.Equal(new short[] { 255, 255, 255, 0, 0, 0 }, Samples(ds16));
             Assert.Equal(new byte[] { 255, 255, 255, 0, 0, 0 }, Bytes(ds8));
+        }
+
+        [Fact]
+        public void ASincThatEndsInsideADescendingHalfIsWrittenWhole()
+        {
+            var ds = Stream("d.tmp");
+            waves.CreateSincWave(Amp, Mid, ds, Stream("p.tmp"), 4, 1.5, 0, 11, 4, true, 65535, DacType.Dac16, null, Worker(), new DoWorkEventArgs(null));
+
+            Assert.Equal(new short[] { 2000, 1788, 2000, 2637, 3000, 2637, 2000, 1788, 2000, 1788, 2000, 2637 }, Samples(ds));
         }
 
         [Fact]

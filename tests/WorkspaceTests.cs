@@ -99,10 +99,11 @@ namespace Tests
         }
 
         [Fact]
-        public void DeserializingAMissingProjectFileThrows()
+        public void AProjectFileInAMissingFolderCanBeNeitherSavedNorLoaded()
         {
             Files.setProjectPath(Path.Combine(Root, "missing"));
 
+            Assert.ThrowsAny<IOException>(() => new ConfigurationFactory().Serialize());
             Assert.ThrowsAny<IOException>(() => new ConfigurationFactory().Deserialize());
         }
     }

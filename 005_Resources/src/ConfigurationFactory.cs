@@ -92,8 +92,8 @@ namespace Resources
         }
 
         /// <summary>
-        /// Writes the whole object graph to Globals.ProjectPath, replacing the file's contents. Any
-        /// exception is caught here and does not reach the caller.
+        /// Writes the whole object graph to Globals.ProjectPath, replacing the file's contents. An
+        /// exception, such as a locked or unwritable file, reaches the caller.
         /// </summary>
         public void Serialize()
         {
@@ -109,6 +109,7 @@ namespace Resources
             }
             catch (Exception)
             {
+                throw;
             }
         }
         /// <summary>
@@ -122,10 +123,16 @@ namespace Resources
             // reach the caller.
             XmlSerializer deserializer = new XmlSerializer(typeof(ConfigurationFactory));
             TextReader reader = new StreamReader(Globals.ProjectPath);
-            ConfigurationFactory tmp = (ConfigurationFactory)deserializer.Deserialize(reader);
-            // The reader is closed only after a successful read. If Deserialize throws, the reader
-            // is never closed.
-            reader.Close();
+            ConfigurationFactory tmp;
+            try
+            {
+                tmp = (ConfigurationFactory)deserializer.Deserialize(reader);
+            }
+            finally
+            {
+                // Closed whether or not Deserialize throws, so the file stays free for later saves.
+                reader.Close();
+            }
             // Each section is replaced by reference. Sections absent from the file keep the
             // default instances created by the temporary object's constructor, so none of them
             // becomes null.

@@ -246,6 +246,7 @@ namespace Resources
             applicationAttributes.unitAttributes[unitRow].seqDataStream = new FileStream(seqStreamPath, FileMode.Create);
 
             string previewSeqStreamPath = applicationAttributes.unitAttributes[unitRow].TempDirectory + "\\prevSeqFile.tmp";
+            applicationAttributes.unitAttributes[unitRow].previewSeqDataStream?.Close();
             applicationAttributes.unitAttributes[unitRow].previewSeqDataStream = new FileStream(previewSeqStreamPath, FileMode.Create);
         }
 
@@ -255,6 +256,7 @@ namespace Resources
             applicationAttributes.unitAttributes[unitRow].advSeqDataStream = new FileStream(seqStreamPath, FileMode.Create);
 
             string previewSeqStreamPath = applicationAttributes.unitAttributes[unitRow].TempDirectory + "\\prevAdvSeqFile.tmp";
+            applicationAttributes.unitAttributes[unitRow].previewAdvSeqDataStream?.Close();
             applicationAttributes.unitAttributes[unitRow].previewAdvSeqDataStream = new FileStream(previewSeqStreamPath, FileMode.Create);
         }
 
@@ -533,7 +535,7 @@ namespace Resources
 
                 foreach (var node in tab)
                 {
-                    elementValue = node.Element(elementName).Value.ToString();
+                    elementValue = node.Element(elementName)?.Value.ToString();
                 }
 
             }
@@ -1294,19 +1296,21 @@ namespace Resources
                 {
                     // Start position provided is long. Thus in the multiply (*2) there will be no overflow.
                     start *= 2;
+                    // The chunk counts samples; it is read as bytes below.
+                    chunk *= 2;
                 }
 
                 // Seek to start position
                 file.Seek(start, SeekOrigin.Begin);
                 int size = 0;
 
-                if (file.Position + 2 * chunk > file.Length)
+                if (file.Position + chunk > file.Length)
                 {
                     size = (int)(file.Length - file.Position);
                 }
                 else
                 {
-                    size = 2 * chunk;
+                    size = chunk;
                 }
 
                 // Read data into buffer of type byte

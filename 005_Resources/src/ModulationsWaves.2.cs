@@ -57,9 +57,10 @@ namespace Resources
             // the buffer loops.
             cw_period = mod_period / cwLen;               // adjust freq
 
-            // The depth in percent sets the envelope span. For example, 50 gives 50/150/2 ≈ 0.1667
-            // and an offset of ≈ 0.8333, so the envelope runs from about 0.667 to 1.0.
-            scaled_moddepth = ((100 - am_depth)) / (100 + am_depth);
+            // The depth in percent sets the envelope span: (100 - depth)/(100 + depth) is the ratio of
+            // its lowest to its highest level. For example, 50 gives (1 - 50/150)/2 ≈ 0.3333 and an
+            // offset of ≈ 0.6667, so the envelope runs from about 0.333 to 1.0.
+            scaled_moddepth = 1 - ((100 - am_depth)) / (100 + am_depth);
             scaled_moddepth /= 2;
             ampm = 1 - scaled_moddepth;
 
@@ -190,7 +191,7 @@ namespace Resources
         }
 
 
-        public long[] CreateFmWave(ref long StartPos, ref long EndPos, double mod_freq, double baseFreq, double devFreq, string mod_shape, string cw_shape, double MODULATION_MAX_SCLK, long MODULATION_MAX_LENGTH)
+        public long[] CreateFmWave(double dac_amp, double dac_mid, ref long StartPos, ref long EndPos, double mod_freq, double baseFreq, double devFreq, string mod_shape, string cw_shape, double MODULATION_MAX_SCLK, long MODULATION_MAX_LENGTH)
         {
             long modlength;
             double rcShape;		// Integration variable
@@ -261,9 +262,8 @@ namespace Resources
                     cwMod = square(1, mod);
 
 
-                // No DAC scaling is applied. The value lies within −1..1 before rounding, so every
-                // entry is −1, 0 or 1.
-                Data[i] = System.Convert.ToInt64(cwMod, CultureInfo.InvariantCulture);
+                // Scales the carrier, which lies in -1..1, to DAC counts around the mid code.
+                Data[i] = System.Convert.ToInt64(cwMod * dac_amp + dac_mid, CultureInfo.InvariantCulture);
             }
             return Data;
 

@@ -54,6 +54,8 @@ namespace Resources
             {
                 //Gleiche Nachricht im Threadkontext versenden
                 object lockObj = new object();
+                // Taken on the dispatcher as this dialog closes, before another dialog overwrites it.
+                bool dialogChecked = false;
                 lock ( lockObj )
                 {
                     Application.Current.Dispatcher.BeginInvoke(new Action(
@@ -62,13 +64,14 @@ namespace Resources
                             lock ( lockObj )
                             {
                                 result = ShowSafe(message, caption, buttons, icon);
+                                dialogChecked = isCheckBoxChecked;
                                 Monitor.PulseAll(lockObj);
                             }
                         }));
                     //Warten bis die Nachricht im Mainthread abgearbeitet und verarbeitet wurde
                     Monitor.Wait(lockObj);
                 }
-                isChecked = isCheckBoxChecked;
+                isChecked = dialogChecked;
             }
             else
             {

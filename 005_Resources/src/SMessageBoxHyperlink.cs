@@ -68,9 +68,16 @@ namespace Resources
                 Application.Current.Dispatcher.BeginInvoke((Action)(() =>
                 {
                     Monitor.Enter(lockObj);
-                    result = ShowSafe(message, caption, buttons, uriAddress, hyperlinkText, icon);
-                    Monitor.PulseAll(lockObj);
-                    Monitor.Exit(lockObj);
+                    try
+                    {
+                        result = ShowSafe(message, caption, buttons, uriAddress, hyperlinkText, icon);
+                    }
+                    finally
+                    {
+                        // Wakes the waiting thread even when ShowSafe throws, e.g. on a relative link.
+                        Monitor.PulseAll(lockObj);
+                        Monitor.Exit(lockObj);
+                    }
                 }));
 
                 Monitor.Wait(lockObj);

@@ -60,8 +60,8 @@ namespace Resources
                 { "VERSION", ":SYST:VERS?" },
                 { "CALIBRATION_DATE", ":SYST:INF:CAL?" },
                 { "OPT", "*OPT?" },
-                { "SW_VERSION_DATE", ":SYST:INF:HARD:FPGA:REV?" },
-                { "MB_FPGA_REV", ":SYST:INF:FIRM:DATE?" },
+                { "SW_VERSION_DATE", ":SYST:INF:FIRM:DATE?" },
+                { "MB_FPGA_REV", ":SYST:INF:HARD:FPGA:REV?" },
 
                 // ------------------------------------------------
                 // STANDARD MODE
@@ -1032,11 +1032,11 @@ namespace Resources
         private static Dictionary<string, string> GetSE5082ScpiCommands(Dictionary<string, string> root)
         {
             // The object initializer runs after the copy, so its indexer assignment replaces the
-            // root value and does not throw on the existing key. This entry has no trailing space,
-            // unlike the root ":MARK ", so a value appended to it is not separated by a space.
+            // root value and does not throw on the existing key. Like every setter, the entry ends
+            // with a space so that the appended state is separated from the header.
             return new Dictionary<string, string>(root)
             {
-                ["CONTROL_MARKER_STATE"] = ":MARK"
+                ["CONTROL_MARKER_STATE"] = ":MARK "
             };
         }
 
@@ -1055,8 +1055,8 @@ namespace Resources
                 ["MODEL"] = ":SYST:INFO:MOD?",
                 ["SERIAL"] = ":SYST:INFO:SER?",
                 ["CALIBRATION_DATE"] = ":SYST:INFO:CAL?",
-                ["SW_VERSION_DATE"] = ":SYST:INFO:HARD:FPGA:REV?",
-                ["MB_FPGA_REV"] = ":SYST:INFO:FIRM:DATE?"
+                ["SW_VERSION_DATE"] = ":SYST:INFO:FIRM:DATE?",
+                ["MB_FPGA_REV"] = ":SYST:INFO:HARD:FPGA:REV?"
             };
         }
 

@@ -76,7 +76,11 @@ namespace Resources
                 using (CryptoStream cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
                 {
                     byte[] plainTextBytes = new byte[cipherTextBytes.Length];
-                    int decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
+                    int decryptedByteCount = 0, readByteCount;
+                    while ((readByteCount = cryptoStream.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                    {
+                        decryptedByteCount += readByteCount;
+                    }
 
                     plainText = Encoding.UTF8.GetString(plainTextBytes, 0, decryptedByteCount);
                 }

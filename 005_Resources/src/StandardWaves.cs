@@ -234,7 +234,7 @@ namespace Resources
                     {
                         temp_double = k2 * (atemp - t6) + 1;
                     }
-                    else if (atemp >= t5 && atemp <= t6)
+                    else if (atemp >= t3 && atemp <= t6)
                     {
                         temp_double = 1;
                     }
@@ -263,7 +263,7 @@ namespace Resources
                     {
                         temp_double = k2 * (atemp - t6) + 1;
                     }
-                    else if (atemp >= t5 && atemp <= t6)
+                    else if (atemp >= t3 && atemp <= t6)
                     {
                         temp_double = 1;
                     }
@@ -301,7 +301,7 @@ namespace Resources
             Data = Globals.FilesData.PrepareDataSize(drv_size, ref chunkSize);
 
             cyclePeriod = drv_size / (double)cycles;
-            scK = ZeroCrossNum / 2;
+            scK = ZeroCrossNum / 2.0;
             scOm = 2 * Math.PI / cyclePeriod;
             double dd = Math.PI;
 
@@ -319,6 +319,10 @@ namespace Resources
                         {
                             break;
                         }
+                    }
+                    if (i >= drv_size)
+                    {
+                        break;
                     }
                     temp_double = 1 * dac_amp + dac_mid;
                     Data[di++] = Convert.ToInt64(Math.Floor(temp_double), CultureInfo.InvariantCulture);
@@ -363,6 +367,10 @@ namespace Resources
                     {
                         doWorkEventArgs.Cancel = true;
                     }
+                }
+                if (i >= drv_size)
+                {
+                    break;
                 }
                 temp_double = 1 * dac_amp + dac_mid;
                 dac_val = Convert.ToInt64(Math.Round(temp_double, mode), CultureInfo.InvariantCulture);

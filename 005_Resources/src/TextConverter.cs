@@ -28,7 +28,7 @@ namespace Resources
                     string yValLabel = "";
                     // Values are taken as millivolts. 1234.5678 becomes 1.235 V, while 999.9 stays
                     // 999.9 mV.
-                    if (yVal >= 1000)
+                    if (Math.Abs(yVal) >= 1000)
                     {
                         yVal /= 1000;
                         yVal = Math.Round(yVal, 3);

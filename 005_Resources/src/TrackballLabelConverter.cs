@@ -26,7 +26,7 @@ namespace Resources
             {
                 return yVal.ToString() + " Bits";
             }
-            else if (yVal >= 1000)
+            else if (Math.Abs(yVal) >= 1000)
             {
                 yVal /= 1000;
                 yVal = Math.Round(yVal, 3);

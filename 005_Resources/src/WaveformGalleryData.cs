@@ -51,9 +51,14 @@ namespace Resources
                     else
                     {
                         // A name without the extension has ".seg" added before the rename, so
-                        // "wave1" becomes "wave1.seg".
+                        // "wave1" becomes "wave1.seg". As above, the first name is taken as it is,
+                        // and the current name is not renamed to itself.
                         value += ".seg";
-                        if (SMessageBox.Show(GetCurrLangResource.Lang("keyRenameFileDescription"), GetCurrLangResource.Lang("keyRenameFile"),
+                        if (waveformName == null)
+                        {
+                            waveformName = value;
+                        }
+                        else if (value != waveformName && SMessageBox.Show(GetCurrLangResource.Lang("keyRenameFileDescription"), GetCurrLangResource.Lang("keyRenameFile"),
                             System.Windows.MessageBoxButton.YesNo,
                             System.Windows.MessageBoxImage.Warning, MessageBoxLangState.Default) != System.Windows.MessageBoxResult.No &&
                             Globals.FilesData.RenameFile(UnitRow, waveformName, value))
@@ -117,8 +122,8 @@ namespace Resources
         #region Constructor/Destructor
 
         /// <summary>
-        /// Goes through the name setter, so a ".seg" name is taken without a prompt. A name without
-        /// the extension goes through the rename prompt instead.
+        /// Goes through the name setter, so the name is taken without a prompt; a name without the
+        /// extension gets ".seg" added.
         /// </summary>
         public WaveformGalleryData(string waveformName, long waveformSize)
         {
