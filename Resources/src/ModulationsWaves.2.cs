@@ -135,50 +135,50 @@ namespace Resources
 
         private double ramp(double length, long ind)
         {
-            double ue, de, oe, we, uo;
-            double wd = 10;
-            double xd = 30;
-            double yd = 0;
-            double i = 50;
-            double length_ten_percent_up, length_fifty_percent_up, length_fifty_percent_down;
-            double length_thirty_percent_up;
-            double length_thirty_percent_down, slope_wf_up;
+            double high_start, high_end, fall_start, fall_end, position;
+            double delay_percent = 10;
+            double rise_percent = 30;
+            double high_percent = 0;
+            double fall_percent = 50;
+            double delay_length, high_length, fall_length;
+            double rise_length;
+            double rise_end, slope_wf_up;
             double slope_wf_down;
-            double hoe = 0;
+            double value = 0;
 
             // With these fixed percentages, the output is −1 for the first 10%, rises to +1 by
             // 40%, falls back to −1 by 90%, and holds −1 for the rest.
-            length_ten_percent_up = length * wd / 100;
-            length_thirty_percent_up = length * xd / 100;
-            length_thirty_percent_down = length_thirty_percent_up + length_ten_percent_up;
+            delay_length = length * delay_percent / 100;
+            rise_length = length * rise_percent / 100;
+            rise_end = rise_length + delay_length;
             // The slopes are zeroed for near-zero lengths so that neither slope divides by zero.
-            if (length_thirty_percent_up >= 0.0001)
-                slope_wf_up = 2 / length_thirty_percent_up;
+            if (rise_length >= 0.0001)
+                slope_wf_up = 2 / rise_length;
             else
                 slope_wf_up = 0;
-            length_fifty_percent_up = length * yd / 100;
-            ue = length * (wd + xd) / 100;
-            de = ue + length_fifty_percent_up;
+            high_length = length * high_percent / 100;
+            high_start = length * (delay_percent + rise_percent) / 100;
+            high_end = high_start + high_length;
 
-            length_fifty_percent_down = length * i / 100;
-            oe = length * (wd + xd + yd) / 100;
-            we = oe + length_fifty_percent_down;
-            if (length_fifty_percent_down >= 0.0001)
-                slope_wf_down = -2 / length_fifty_percent_down;
+            fall_length = length * fall_percent / 100;
+            fall_start = length * (delay_percent + rise_percent + high_percent) / 100;
+            fall_end = fall_start + fall_length;
+            if (fall_length >= 0.0001)
+                slope_wf_down = -2 / fall_length;
             else
                 slope_wf_down = 0;
-            uo = fmod(ind, length);
+            position = fmod(ind, length);
 
-            if ((uo >= length_ten_percent_up) && (uo <= length_thirty_percent_down))
-                hoe = slope_wf_up * (uo - length_ten_percent_up) - 1;
-            else if ((uo >= oe) && (uo <= we))
-                hoe = slope_wf_down * (uo - oe) + 1;
-            else if ((uo >= ue) && (uo <= de))
-                hoe = 1;
+            if ((position >= delay_length) && (position <= rise_end))
+                value = slope_wf_up * (position - delay_length) - 1;
+            else if ((position >= fall_start) && (position <= fall_end))
+                value = slope_wf_down * (position - fall_start) + 1;
+            else if ((position >= high_start) && (position <= high_end))
+                value = 1;
             else
-                hoe = -1;
+                value = -1;
 
-            return hoe;
+            return value;
         }
 
 
