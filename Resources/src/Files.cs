@@ -88,11 +88,11 @@ namespace Resources
             var version = "1.0.0";
             var iLocation = string.Empty;
             object val;
-            string displayName = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
+            string uninstallKeyPath = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
             using (var rk1 = Microsoft.Win32.RegistryKey.OpenBaseKey
                 (Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64))
             {
-                using (var rk2 = rk1.OpenSubKey(displayName))
+                using (var rk2 = rk1.OpenSubKey(uninstallKeyPath))
                 {
                     foreach (var skName in rk2.GetSubKeyNames())
                     {
@@ -128,9 +128,9 @@ namespace Resources
         {
             try
             {
-                var driverSourceCopyQuery = string.Empty;
-                var driverPreviousSourceCopyQuery = string.Empty;
-                var commandsListSourceFile = string.Empty;
+                var tmpDataStreamPath = string.Empty;
+                var previewSeqStreamPath = string.Empty;
+                var previewAdvSeqStreamPath = string.Empty;
 
                 string tempPath = applicationAttributes.unitAttributes[unitRow].CurrentWorkspaceDirectory + "\\Temp";
                 string segmentTablePath = Path.Combine(Environment.ExpandEnvironmentVariables("%userprofile%"), "Documents") + "\\Norridex Electronics\\" + Globals.APP_NAME_FOLDER + "\\SegmentTable";
@@ -223,14 +223,14 @@ namespace Resources
                     applicationAttributes.unitAttributes[unitRow].previewAdcStream.Add(fileStream);
                 }
 
-                driverSourceCopyQuery = applicationAttributes.unitAttributes[unitRow].TempDirectory + "\\tFile_" + Globals.FileVer.ToString() + ".tmp";
-                applicationAttributes.unitAttributes[unitRow].tmpDataStream = new FileStream(driverSourceCopyQuery, FileMode.Create); // Temporary file (intermediate)
+                tmpDataStreamPath = applicationAttributes.unitAttributes[unitRow].TempDirectory + "\\tFile_" + Globals.FileVer.ToString() + ".tmp";
+                applicationAttributes.unitAttributes[unitRow].tmpDataStream = new FileStream(tmpDataStreamPath, FileMode.Create); // Temporary file (intermediate)
 
-                driverPreviousSourceCopyQuery = applicationAttributes.unitAttributes[unitRow].TempDirectory + "\\prvwSeqFile_" + Globals.FileVer.ToString() + ".tmp";
-                applicationAttributes.unitAttributes[unitRow].previewSeqDataStream = new FileStream(driverPreviousSourceCopyQuery, FileMode.Create); // Preview sequence file
+                previewSeqStreamPath = applicationAttributes.unitAttributes[unitRow].TempDirectory + "\\prvwSeqFile_" + Globals.FileVer.ToString() + ".tmp";
+                applicationAttributes.unitAttributes[unitRow].previewSeqDataStream = new FileStream(previewSeqStreamPath, FileMode.Create); // Preview sequence file
 
-                commandsListSourceFile = applicationAttributes.unitAttributes[unitRow].TempDirectory + "\\prvwAdvSeqFile_" + Globals.FileVer.ToString() + ".tmp";
-                applicationAttributes.unitAttributes[unitRow].previewAdvSeqDataStream = new FileStream(commandsListSourceFile, FileMode.Create);
+                previewAdvSeqStreamPath = applicationAttributes.unitAttributes[unitRow].TempDirectory + "\\prvwAdvSeqFile_" + Globals.FileVer.ToString() + ".tmp";
+                applicationAttributes.unitAttributes[unitRow].previewAdvSeqDataStream = new FileStream(previewAdvSeqStreamPath, FileMode.Create);
 
                 Globals.FileVer++;
             }
@@ -495,13 +495,13 @@ namespace Resources
             // Creating new root XmlNode
             XmlNode docNode = xmlDoc.CreateXmlDeclaration("1.0", "UTF-8", null);
             xmlDoc.AppendChild(docNode);
-            XmlElement scpiNode = xmlDoc.CreateElement("Model");
+            XmlElement modelNode = xmlDoc.CreateElement("Model");
             var parent = xmlDoc.CreateElement("Settings");
             var child = xmlDoc.CreateElement(elementName);
             child.InnerText = elementValue;
             parent.AppendChild(child);
-            scpiNode.AppendChild(parent);
-            xmlDoc.AppendChild(scpiNode);
+            modelNode.AppendChild(parent);
+            xmlDoc.AppendChild(modelNode);
 
             xmlDoc.Save(filePath);
         }
@@ -512,12 +512,12 @@ namespace Resources
             xmlDoc.Load(filePath);
             string nodeName = "Settings";
 
-            XmlElement ipNode = (XmlElement)xmlDoc.SelectSingleNode("/Model/" + nodeName);
-            if (ipNode != null)
+            XmlElement settingsNode = (XmlElement)xmlDoc.SelectSingleNode("/Model/" + nodeName);
+            if (settingsNode != null)
             {
                 XmlElement child = xmlDoc.CreateElement(elementName);
                 child.InnerText = elementValue;
-                ipNode.AppendChild(child); // Append to the Settings node
+                settingsNode.AppendChild(child); // Append to the Settings node
             }
 
             xmlDoc.Save(filePath);
@@ -531,9 +531,9 @@ namespace Resources
             {
                 var xDoc = XDocument.Load(filePath);
 
-                var tab = xDoc.Elements("Model").Elements("Settings").Select(c => c);
+                var settingsNodes = xDoc.Elements("Model").Elements("Settings").Select(c => c);
 
-                foreach (var node in tab)
+                foreach (var node in settingsNodes)
                 {
                     elementValue = node.Element(elementName)?.Value.ToString();
                 }
@@ -2232,7 +2232,7 @@ namespace Resources
             int currentSelectionOffset = tbLog.SelectionLength;
             int j = 0; // Current total index
             int i = 0; // Current line index
-            int kNew = tbLog.LineCount;
+            int lineCount = tbLog.LineCount;
 
             // There was no selection, copy all
             if (tbLog.SelectedText.Length == 0)
@@ -2251,7 +2251,7 @@ namespace Resources
                 lines += currentLine;
                 currentLines.Add(currentLine);
 
-                if (i >= kNew)
+                if (i >= lineCount)
                 {
                     break;
                 }
