@@ -531,11 +531,11 @@ namespace Resources
             {
                 var xDoc = XDocument.Load(filePath);
 
-                var settingsNodes = xDoc.Elements("Model").Elements("Settings").Select(c => c);
+                var settingsNodes = xDoc.Elements("Model").Elements("Settings");
 
                 foreach (var node in settingsNodes)
                 {
-                    elementValue = node.Element(elementName)?.Value.ToString();
+                    elementValue = node.Element(elementName)?.Value;
                 }
 
             }
@@ -968,18 +968,14 @@ namespace Resources
         {
             var xDoc = XDocument.Load("ProteusModels.xml");
 
-            var modelNode = xDoc.Elements("ProteusModels").Elements(nodeName).Select(c => c);
-
-            return modelNode;
+            return xDoc.Elements("ProteusModels").Elements(nodeName);
         }
 
         public IEnumerable<XElement> ReadProteusModelsElement2(string fileName)
         {
             var xDoc = XDocument.Load(fileName);
 
-            var modelNode = xDoc.Elements("ProteusModels").Select(c => c);
-
-            return modelNode;
+            return xDoc.Elements("ProteusModels");
         }
 
         /// <summary>
@@ -1412,8 +1408,8 @@ namespace Resources
                     switch (dacType)
                     {
                         case DacType.Dac16:
-                            startPosition = (long)file.Position / 2;
-                            file.Read(arrByte, 0, (int)size);
+                            startPosition = file.Position / 2;
+                            file.Read(arrByte, 0, size);
 
                             arr = new long[arrByte.Length / 2];
 
@@ -1426,8 +1422,8 @@ namespace Resources
 
                             break;
                         default:
-                            startPosition = (long)file.Position;
-                            file.Read(arrByte, 0, (int)size);
+                            startPosition = file.Position;
+                            file.Read(arrByte, 0, size);
 
                             arr = new long[arrByte.Length];
 
@@ -1490,10 +1486,10 @@ namespace Resources
                     switch (dacType)
                     {
                         case DacType.Dac16:
-                            file.Read(arr, 0, (int)size);
+                            file.Read(arr, 0, size);
                             break;
                         default:
-                            file.Read(arr, 0, (int)size);
+                            file.Read(arr, 0, size);
                             break;
                     }
                 }

@@ -65,10 +65,10 @@ namespace Resources
             ampm = 1 - scaled_moddepth;
 
             // EndPos is the buffer length, and the array always starts at 0.
-            EndPos = (uint)System.Convert.ToUInt32(modlength, CultureInfo.InvariantCulture);
+            EndPos = System.Convert.ToUInt32(modlength, CultureInfo.InvariantCulture);
             StartPos = 0;
             Data = new long[modlength];
-            for (uint i1 = 0; i1 < (long)(modlength); i1++)
+            for (uint i1 = 0; i1 < modlength; i1++)
             {
                 // An unrecognised shape leaves the value from the previous sample, or 0 on the
                 // first sample. Ramp is accepted only for the modulating shape.
@@ -231,7 +231,7 @@ namespace Resources
             // Equal to the whole cycle count, so the phase accumulator advances by that amount on
             // each sample.
             carryLen = carrierlen / step;
-            EndPos = (uint)System.Convert.ToUInt32(modlength, CultureInfo.InvariantCulture);
+            EndPos = System.Convert.ToUInt32(modlength, CultureInfo.InvariantCulture);
             StartPos = 0;
             Data = new long[modlength];
             for (i = 0; i < modlength; i++)

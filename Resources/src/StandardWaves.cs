@@ -137,7 +137,7 @@ namespace Resources
 
             Data = Globals.FilesData.PrepareDataSize(drv_size, ref chunkSize);
 
-            cyclePeriod = drv_size / (double)cycles;
+            cyclePeriod = drv_size / cycles;
             squareTh1 = cyclePeriod * SquareDutyCycle / 100.0;
 
             if (!WriteToFile)
@@ -186,7 +186,7 @@ namespace Resources
 
             double cyclePeriod, t1, t2, k1, t3, t4, k2, t5, t6;
 
-            cyclePeriod = drv_size / (double)cycles;
+            cyclePeriod = drv_size / cycles;
             t1 = cyclePeriod * RampRise / 100.0;
             t2 = cyclePeriod * RampDelay / 100.0;
             t3 = t2 + t1;
@@ -300,7 +300,7 @@ namespace Resources
 
             Data = Globals.FilesData.PrepareDataSize(drv_size, ref chunkSize);
 
-            cyclePeriod = drv_size / (double)cycles;
+            cyclePeriod = drv_size / cycles;
             scK = ZeroCrossNum / 2.0;
             scOm = 2 * Math.PI / cyclePeriod;
             double dd = Math.PI;
@@ -423,7 +423,7 @@ namespace Resources
 
             Data = Globals.FilesData.PrepareDataSize(drv_size, ref chunkSize);
 
-            cyclePeriod = drv_size / (double)cycles;
+            cyclePeriod = drv_size / cycles;
 
             if (!WriteToFile)
             {
@@ -476,7 +476,7 @@ namespace Resources
 
             Data = Globals.FilesData.PrepareDataSize(drv_size, ref chunkSize);
 
-            cyclePeriod = drv_size / (double)cycles;
+            cyclePeriod = drv_size / cycles;
 
             if (ExpConst < 0)
             {
