@@ -30,12 +30,12 @@ namespace Resources
 
         private void yAxis_LabelCreated(object sender, LabelCreatedEventArgs e)
         {
-            NumericalAxis numAXis = sender as NumericalAxis;
+            NumericalAxis numAxis = sender as NumericalAxis;
             var labelContent = e.AxisLabel.LabelContent.ToString();
 
             // Only the labels equal to the axis minimum or maximum are kept; every other tick
             // label is blanked out.
-            if (!labelContent.Equals(numAXis.Minimum.ToString()) && !labelContent.Equals(numAXis.Maximum.ToString()))
+            if (!labelContent.Equals(numAxis.Minimum.ToString()) && !labelContent.Equals(numAxis.Maximum.ToString()))
             {
                 e.AxisLabel.LabelContent = string.Empty;
             }
@@ -44,7 +44,7 @@ namespace Resources
                 // A kept label of "0" is shown as low level and any other kept label as high
                 // level, so this assumes the axis minimum is 0.
                 e.AxisLabel.LabelContent = e.AxisLabel.LabelContent.ToString() == "0" ? "Low\nLevel" : "High\nLevel";
-                numAXis.FontSize = 12;
+                numAxis.FontSize = 12;
             }
         }
     }

@@ -68,8 +68,8 @@ namespace Resources
                     }
                     // Derives the preview file name from the name now in effect, e.g. "wave1.seg"
                     // becomes "wave1.prv".
-                    string newSbpName = waveformName;
-                    newSbpName = newSbpName.Replace(".seg", ".prv");
+                    string previewName = waveformName;
+                    previewName = previewName.Replace(".seg", ".prv");
                     // Raised even when the rename was refused, so the bound cell snaps back to the
                     // unchanged name.
                     this.OnPropertyChanged("WaveformName");
@@ -82,7 +82,7 @@ namespace Resources
                         {
                             // Exceptions from the callback are swallowed so that the flag below is
                             // always cleared. If it stayed set, later renames would be skipped.
-                            Globals.disableEditWaveformName(newSbpName, waveformName);
+                            Globals.disableEditWaveformName(previewName, waveformName);
                         }
                         catch (Exception)
                         {
