@@ -30,8 +30,7 @@ namespace Resources
             smb.tbMessage.Text = message;
 
             // Uri Hyperlink
-            Uri Uri = new Uri(uriAddress);
-            smb.messageBoxHyperlinkUri.NavigateUri = Uri;
+            smb.messageBoxHyperlinkUri.NavigateUri = new Uri(uriAddress);
 
             // Hyperlink String
             smb.tblHyperlinkText.Text = tblHyperlink;

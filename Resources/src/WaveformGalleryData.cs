@@ -68,8 +68,7 @@ namespace Resources
                     }
                     // Derives the preview file name from the name now in effect, e.g. "wave1.seg"
                     // becomes "wave1.prv".
-                    string previewName = waveformName;
-                    previewName = previewName.Replace(".seg", ".prv");
+                    string previewName = waveformName.Replace(".seg", ".prv");
                     // Raised even when the rename was refused, so the bound cell snaps back to the
                     // unchanged name.
                     this.OnPropertyChanged("WaveformName");
