@@ -9,7 +9,7 @@ namespace Syncfusion.Windows.Tools.Controls
 
 namespace Syncfusion.Windows.Shared
 {
-    // Holds the namespace that AppLogger.cs names; nothing of it is called.
+    // Holds the namespace that ExtensionMethods.cs names; nothing of it is called.
     internal static class Namespace
     {
     }
