@@ -112,28 +112,28 @@ namespace Resources
             List<MarkersData> tmpStorage;
             // Only channel 0, marker 0 of AdvancedUser is read; its points become the template
             // written to every channel and marker below.
-            var markerDta = this.GetCurrentMarker(MarkerType.AdvancedUser, 0, 0);       //// first channel first marker        
+            var markerData = this.GetCurrentMarker(MarkerType.AdvancedUser, 0, 0);       //// first channel first marker        
             // When the count equals size, the else branch runs and adds nothing, so the points
             // stay as they were.
-            if (markerDta.Count() > size)
+            if (markerData.Count() > size)
             {
-                tmpStorage = markerDta.ToList();
+                tmpStorage = markerData.ToList();
                 // Keeps the first size points; for example, 10 points cut to size 6 removes 4
                 // points starting at index 6. Convert.ToInt32 throws OverflowException if size is
                 // beyond int range.
-                tmpStorage.RemoveRange(Convert.ToInt32(size, CultureInfo.InvariantCulture), Convert.ToInt32(markerDta.Count() - size, CultureInfo.InvariantCulture));
+                tmpStorage.RemoveRange(Convert.ToInt32(size, CultureInfo.InvariantCulture), Convert.ToInt32(markerData.Count() - size, CultureInfo.InvariantCulture));
             }
             else
             {
                 List<MarkersData> tempNewData = new List<MarkersData>();
                 // New points continue from the current count, so growing 4 points to 7 adds points
                 // with index 4, 5 and 6 and value 0.
-                for (long index = markerDta.Count(); index < size; index++)
+                for (long index = markerData.Count(); index < size; index++)
                 {
                     tempNewData.Add(new MarkersData(index, 0));
                 }
 
-                tmpStorage = markerDta.ToList();
+                tmpStorage = markerData.ToList();
                 tmpStorage.AddRange(tempNewData);
             }
 
