@@ -17,18 +17,13 @@ namespace Resources
         /// </summary>
         public void CalcDacAmpDacMid(bool isAmplitude, double minVal, double maxVal, double offset, double amplitude, int maxDac, int middleDac, ref double dac_amp, ref double dac_mid)
         {
-            double mVal = 0.0;
-            double MVal = 0.0;
             double low = 0.0;
             double high = 0.0;
             if (isAmplitude)
             {
-                mVal = minVal;
-                MVal = maxVal;
-
                 // amplitude must be nonzero; zero makes both ends infinite or NaN.
-                low = ((mVal - offset) / amplitude) * maxDac + middleDac;
-                high = ((MVal - offset) / amplitude) * maxDac + middleDac;
+                low = ((minVal - offset) / amplitude) * maxDac + middleDac;
+                high = ((maxVal - offset) / amplitude) * maxDac + middleDac;
 
                 dac_mid = (low + high) / 2;
                 dac_amp = (high - low) / 2;
